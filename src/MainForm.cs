@@ -398,7 +398,7 @@ namespace Program
             navigateStart();
 
             GrandPrix temp = (GrandPrix)dialogStack[this.dialogStack.Count - 1];
-            Result result = new Result(temp.SelectedLine);
+            Result result = new Result(temp.nGPNr);
             result.Selected += navigateToResultDriversList;
             dialogStack.Add(result);
 

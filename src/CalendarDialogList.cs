@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class CalendarDialogList : IconListItem
+    {
+        public CalendarDialogList()
+            : base("list", "strRaceList")
+        {
+        }
+    }
+}

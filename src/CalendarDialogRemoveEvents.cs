@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class CalendarDialogRemoveEvents : IconListItem
+    {
+        public CalendarDialogRemoveEvents()
+            : base("removeevents", "strRemoveEvents")
+        {
+        }
+    }
+}

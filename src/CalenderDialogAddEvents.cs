@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class CalenderDialogAddEvents : IconListItem
+    {
+        public CalenderDialogAddEvents()
+            : base("addevents", "strAddEvents")
+        {
+        }
+    }
+}

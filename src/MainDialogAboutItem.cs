@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogAboutItem : IconListItem
+    {
+        public MainDialogAboutItem()
+            : base("about", "strAbout")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogCalendarItem : IconListItem
+    {
+        public MainDialogCalendarItem()
+            : base("calendar", "strCalendar")
+        {
+        }
+    }
+}

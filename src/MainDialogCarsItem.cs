@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogCarsItem : IconListItem
+    {
+        public MainDialogCarsItem()
+            : base("cars", "strCars")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogChampionshipItem : IconListItem
+    {
+        public MainDialogChampionshipItem()
+            : base("championship", "strChampionship")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogDriversItem : IconListItem
+    {
+        public MainDialogDriversItem()
+            : base("drivers", "strDrivers")
+        {
+        }
+    }
+}

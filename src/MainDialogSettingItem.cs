@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogSettingItem : IconListItem
+    {
+        public MainDialogSettingItem()
+            : base("settings", "strSettings")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogTeamsItem : IconListItem
+    {
+        public MainDialogTeamsItem()
+            : base("teams", "strTeams")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class MainDialogUpdateItem : IconListItem
+    {
+        public MainDialogUpdateItem()
+            : base("update", "strUpdate")
+        {
+        }
+    }
+}

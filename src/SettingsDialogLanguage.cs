@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class SettingsDialogLanguage : IconListItem
+    {
+        public SettingsDialogLanguage()
+            : base("language", "strLanguage")
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Program
+{
+    public class SettingsDialogUISensitivity : IconListItem
+    {
+        public SettingsDialogUISensitivity()
+            : base("sensitivity", "strUISensitivity")
+        {
+        }
+    }
+}
