@@ -24,6 +24,14 @@ namespace Tests
             return form;
         }
 
+        /// <summary>
+        /// A file of the checkout; the runner starts in tests/bin/Release/net48.
+        /// </summary>
+        public static string Checkout(string path)
+        {
+            return System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", path);
+        }
+
         public static List<Dialog> Stack(MainForm form)
         {
             return (List<Dialog>)typeof(MainForm).GetField("dialogStack", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
@@ -32,7 +40,7 @@ namespace Tests
         public static T Top<T>(MainForm form) where T : Dialog
         {
             List<Dialog> stack = Stack(form);
-            return Assert.IsType<T>(stack[stack.Count - 1]);
+            return Assert.IsAssignableFrom<T>(stack[stack.Count - 1]);
         }
 
         /// <summary>
@@ -50,9 +58,15 @@ namespace Tests
             typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, args);
         }
 
+        /// <summary>
+        /// The text that the page's panel shows.
+        /// </summary>
         public static string Info(DialogPanel page)
         {
-            return (string)typeof(InfoPanel).GetField("strInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page.panel);
+            Type type = page.panel.GetType();
+            while (type.GetField("strInfo", BindingFlags.NonPublic | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (string)type.GetField("strInfo", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(page.panel);
         }
 
         /// <summary>

@@ -14,6 +14,8 @@ namespace UI
         public ScrollList scrollList;
         public event EventHandler Selected;
 
+        private int pressedLine = -1;
+
         public DialogList()
             : base(new ScrollList())
         {
@@ -26,12 +28,20 @@ namespace UI
             set { scrollList.SelectedLine = value; }
         }
 
+        public override void MouseDown(Point p)
+        {
+            base.MouseDown(p);
+            pressedLine = scrollList.LineAt(p);
+        }
+
+        /// <summary>
+        /// A tap selects the line it was pressed on.
+        /// </summary>
         public override void MouseUp(Point p)
         {
-            int line = scrollList.LineAt(p);
-            if (scrollList.MouseUp(p) && line >= 0)
+            if (scrollList.MouseUp(p) && pressedLine >= 0)
             {
-                SelectedLine = line;
+                SelectedLine = pressedLine;
                 Selected(this, EventArgs.Empty);
             }
         }
