@@ -32,10 +32,15 @@ namespace UI
             g.DrawString(text, Common.Instance.Font, Common.Instance.FontBrush, TextArea(), leftFormat);
         }
 
+        /// <summary>
+        /// The left text is cut short where the right one begins.
+        /// </summary>
         public void TwoStringStyle(Graphics g, string left, string right)
         {
-            OneStringStyle(g, left);
-            g.DrawString(right, Common.Instance.Font, Common.Instance.FontBrush, TextArea(), rightFormat);
+            RectangleF area = TextArea();
+            g.DrawString(right, Common.Instance.Font, Common.Instance.FontBrush, area, rightFormat);
+            area.Width -= g.MeasureString(right, Common.Instance.Font).Width;
+            g.DrawString(left, Common.Instance.Font, Common.Instance.FontBrush, area, leftFormat);
         }
 
         private RectangleF TextArea()
