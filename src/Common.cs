@@ -44,6 +44,9 @@ namespace Program
         public Bitmap PaintCopyBitmap;
         public Graphics PaintCopyGraphics;
 
+        /// <summary>
+        /// A desktop host has no touch screen, so the window title shows the page's title.
+        /// </summary>
         public bool TouchDevice = false;
         /// <summary>
         /// Pixels a press must move before it counts as a drag rather than a tap.
