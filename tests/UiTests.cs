@@ -57,8 +57,15 @@ namespace Tests
             {
                 MainDialog main = TestApp.Top<MainDialog>(form);
                 ScrollList list = main.scrollList;
+                int firstHidden = list.Rectangle.Height / list.ListItemHeight;
                 for (int i = 0; i < 9; i++)
+                {
                     TestApp.Invoke(form, "MainForm_KeyDown", form, new KeyEventArgs(Keys.Down));
+                    if (i == 0)
+                        Assert.Equal(0, list.ScrollTop);
+                    if (i + 1 == firstHidden)
+                        Assert.Equal(list.Rectangle.Height - (firstHidden + 1) * list.ListItemHeight, list.ScrollTop);
+                }
                 Assert.Equal(8, main.SelectedLine);
                 Assert.Equal(list.Rectangle.Height - 9 * list.ListItemHeight, list.ScrollTop);
 

@@ -51,8 +51,8 @@ namespace UI
         /// </summary>
         public void ShowLine(int line)
         {
-            ScrollTo(Math.Min(-line * ListItemHeight,
-                Math.Max(ScrollTop, Rectangle.Height - (line + 1) * ListItemHeight)));
+            ScrollTo(Math.Max(-line * ListItemHeight,
+                Math.Min(ScrollTop, Rectangle.Height - (line + 1) * ListItemHeight)));
         }
     }
 }
