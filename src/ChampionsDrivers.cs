@@ -18,6 +18,9 @@ namespace Program
             int nLastRace;
             int index = 0;
             int nNextRace = Common.Instance.GPData.NextRace(ref index);
+            // After the season NextRace gives -1 with index -1, so the last race is held back.
+            if (nNextRace < 0)
+                nNextRace = GPData.cNR_OF_CIRCUITS;
             // If NextRace leaves index at 0, all races before nNextRace form the previous table.
             // Otherwise one fewer does.
             if (index != 0)

@@ -19,6 +19,9 @@ namespace Program
             // If NextRace leaves index at 0, every race before nNextRace counts as previous.
             // Otherwise one more race is held back.
             int nNextRace = Common.Instance.GPData.NextRace(ref index);
+            // After the season NextRace gives -1 with index -1, so the last race is held back.
+            if (nNextRace < 0)
+                nNextRace = GPData.cNR_OF_CIRCUITS;
             if (index != 0)
                 nLastRace = nNextRace - 1;
             else
@@ -52,12 +55,19 @@ namespace Program
             }
 
             // The first sort ranks by previous points to set nPrevPos from 1. The second sort
-            // gives the current order.
-            teams.Sort((ListItem p1, ListItem p2) => p2.nPrevPoints.CompareTo(p1.nPrevPoints));
+            // gives the current order. Ties go to the lower nIndex in both sorts, so tied teams
+            // keep TeamData order and show no false movement.
+            teams.Sort((ListItem p1, ListItem p2) =>
+                (p2.nPrevPoints == p1.nPrevPoints) ?
+                p1.nIndex.CompareTo(p2.nIndex) :
+                p2.nPrevPoints.CompareTo(p1.nPrevPoints));
             int curPos = 1;
             teams.ForEach(delegate(ListItem p) { p.nPrevPos = curPos++; });
 
-            teams.Sort((ListItem p1, ListItem p2) => p2.nPoints.CompareTo(p1.nPoints));
+            teams.Sort((ListItem p1, ListItem p2) =>
+                (p2.nPoints == p1.nPoints) ?
+                p1.nIndex.CompareTo(p2.nIndex) :
+                p2.nPoints.CompareTo(p1.nPoints));
             curPos = 0;
             teams.ForEach(delegate(ListItem p)
             {

@@ -71,12 +71,12 @@ namespace Program
                 // 0 and Hours -10.
                 if (difference_time.Days >= 0)
                 {
-                    // Days 0 with negative Hours is race day itself, giving difference 0. Days 0
-                    // with non-negative Hours means the race is tomorrow. Otherwise Days+1 counts
+                    // Days 0 with a negative span is race day itself, giving difference 0. Days 0
+                    // with a non-negative span means the race is tomorrow. Otherwise Days+1 counts
                     // calendar days: at 10:00 two days before the race the span is 1 day 14 h,
                     // giving 2.
                     if (difference_time.Days == 0)
-                        if (difference_time.Hours < 0)
+                        if (difference_time.Ticks < 0)
                             difference = 0;
                         else
                             difference = difference_time.Days+1;

@@ -82,6 +82,7 @@ namespace Program
                     }
                     catch
                     {
+                        rkey.Close();
                         break;
                     }
                     poles[n] = 0;
@@ -91,12 +92,13 @@ namespace Program
                         {
                             d = (int)rkey.GetValue("pole");
                             // An out-of-range pole leaves 0.
-                            if ((d >= 0) && (d < 39)) poles[n] = d;
+                            if ((d >= 0) && (d <= 39)) poles[n] = d;
                         }
                     }
                     catch
                     {
                         finished[n] = false;
+                        rkey.Close();
                         break;
                     }
                     try
@@ -121,8 +123,10 @@ namespace Program
                         finished[n] = false;
                         for (int r = 0; r < cNR_OF_RESULTS; r++)
                             results[n, r] = 0;
+                        rkey.Close();
                         break;
                     }
+                    rkey.Close();
                 }
                 else
                 {
@@ -151,6 +155,7 @@ namespace Program
                 rkey.SetValue("race", results[n, 0] + "," + results[n, 1] + "," +
                     results[n, 2] + "," + results[n, 3] + "," + results[n, 4] + "," + results[n, 5] + "," +
                     results[n, 6] + "," + results[n, 7] + "," + results[n, 8] + "," + results[n, 9]);
+                rkey.Close();
             }
         }
 
@@ -202,7 +207,10 @@ namespace Program
                         outString = "\r\n" + Common.Instance.Language.getString("strUpdateNewVersion") + "\r\n";
                     // Race n takes its pole from field 5+12n and its finishers from fields 6+12n
                     // to 15+12n. Race 0 uses fields 5–15, and race 18 reaches field 231, so a
-                    // shorter list throws. The rest of each block is parsed but not stored.
+                    // shorter list throws here, before any race is overwritten. The rest of each
+                    // block is parsed but not stored.
+                    if (ints.Length < 16 + 18 * 12)
+                        throw new FormatException();
                     for (int n = 0; n < 19; n++)
                     {
                         // A race counts as finished when its winner field is nonzero.
@@ -235,7 +243,7 @@ namespace Program
                         outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateUpdated") + " (" + Common.Instance.GPData.info[yies - 1, 1] + ")";
                     }
                     else
-                        outString = "\r\n" + Common.Instance.Language.getString("strUpdateNotAvailable");
+                        outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateNotAvailable");
                 }
                 else
                     outString = "\r\n" + Common.Instance.Language.getString("strUpdateIncorrect");
@@ -243,7 +251,7 @@ namespace Program
             catch (Exception e1)
             {
                 outString += "\r\n(" + e1.Message + ")";
-                outString = "\r\n" + Common.Instance.Language.getString("strUpdateConnection");
+                outString = "\r\n" + Common.Instance.Language.getString("strUpdateConnection") + outString;
             }
             finally
             {

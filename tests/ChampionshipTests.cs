@@ -22,10 +22,12 @@ namespace Tests
                 Assert.Equal(256, lines[0].nPoints);
                 Assert.Equal("Fernando Alonso", Common.Instance.DriverData.info[lines[1].nIndex, 2]);
                 Assert.Equal(lines.Select(l => l.nPoints).OrderByDescending(p => p), lines.Select(l => l.nPoints));
-                // The season is over, so the table before the latest race is empty: places are
-                // measured against table order, and drivers without points stay equal.
+                // The season is over, so places are measured against the table of the first 18
+                // races: Vettel comes up from third, Alonso goes down from first, Hamilton stays
+                // fourth, and drivers without points stay equal.
                 Assert.Equal(0, lines[0].nMove);
-                Assert.Equal(2, lines.Single(l => l.nIndex == 32).nMove);
+                Assert.Equal(2, lines[1].nMove);
+                Assert.Equal(1, lines[3].nMove);
                 Assert.All(lines.Where(l => l.nPoints == 0), l => Assert.Equal(1, l.nMove));
             }
         }
@@ -44,9 +46,8 @@ namespace Tests
                 Assert.Equal("Red Bull", Common.Instance.TeamData.info[lines[0].nIndex, (int)TeamData.fld.constuctor]);
                 Assert.Equal(498, lines[0].nPoints);
                 Assert.Equal(lines.Select(l => l.nPoints).OrderByDescending(p => p), lines.Select(l => l.nPoints));
-                Assert.Equal(0, lines[0].nMove);
-                Assert.Equal(2, lines[1].nMove);
-                Assert.All(lines.Where(l => l.nPoints == 0), l => Assert.Equal(1, l.nMove));
+                // The last race changed no team's place.
+                Assert.All(lines, l => Assert.Equal(1, l.nMove));
             }
         }
 

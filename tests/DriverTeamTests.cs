@@ -61,6 +61,12 @@ namespace Tests
                 Assert.EndsWith("Drivers\r\n5 Sebastian Vettel\r\n6 Mark Webber\r\n--- " +
                     Common.Instance.DriverData.info[Common.Instance.DriverData.DriverNr2Index(28), 2] + "\r\n--- " +
                     Common.Instance.DriverData.info[Common.Instance.DriverData.DriverNr2Index(29), 2], info);
+
+                // A team lists the drivers whose own pages name it.
+                Assert.Contains("Drivers\r\n11 Robert Kubica\r\n12 Vitaly Petrov\r\n", TestApp.Info(new Team(6)));
+                Assert.Contains("Drivers\r\n14 Adrian Sutil\r\n15 Vitantonio Liuzzi\r\n", TestApp.Info(new Team(7)));
+                Assert.EndsWith("Drivers\r\n16 Sébastien Buemi\r\n17 Jaime Alguersuari", TestApp.Info(new Team(8)));
+                Assert.EndsWith("Drivers\r\n22 Pedro de la Rosa\r\n23 Kamui Kobayashi\r\n--- Nick Heidfeld", TestApp.Info(new Team(11)));
             }
         }
 

@@ -28,7 +28,7 @@ namespace Tests
             using (MainForm form = TestApp.Open())
             {
                 TestApp.Choose(form, 7);
-                Assert.Equal("\r\nCould not connect to the server.", TestApp.Info(TestApp.Top<Update>(form)));
+                Assert.Matches("^\r\nCould not connect to the server\\.\r\n\\(.+\\)$", TestApp.Info(TestApp.Top<Update>(form)));
                 Assert.Equal("Download", form.Menu.MenuItems[1].Text);
             }
         }
@@ -112,8 +112,9 @@ namespace Tests
             string file = File.ReadAllText(TestApp.Checkout("stubs/server/update.txt"));
             try
             {
-                Assert.Equal("\r\nCould not connect to the server.", Download(file.Replace("0,2010,4,0", "0,2010,4,x")));
-                Assert.Equal("\r\nCould not connect to the server.", Download("0,2010,4,0,0,5,8"));
+                string notANumber = Assert.Throws<FormatException>(() => Int16.Parse("x")).Message;
+                Assert.Equal("\r\nCould not connect to the server.\r\n(" + notANumber + ")", Download(file.Replace("0,2010,4,0", "0,2010,4,x")));
+                Assert.Equal("\r\nCould not connect to the server.\r\n(" + new FormatException().Message + ")", Download("0,2010,4,0,0,5,8"));
                 Assert.True(Common.Instance.ResultData.finished[18]);
                 Assert.Equal(5, Common.Instance.ResultData.poles[18]);
             }
