@@ -108,10 +108,10 @@ namespace Program
                             string strResult = (string)rkey.GetValue("race");
                             // Ten comma-separated driver numbers, as written by SaveResults. Fewer
                             // than ten, or a non-number, throws and clears this race.
-                            Array arrResult = strResult.Split(',');
+                            string[] fields = strResult.Split(',');
                             for (int r = 0; r < cNR_OF_RESULTS; r++)
                             {
-                                d = Int16.Parse(arrResult.GetValue(r).ToString());
+                                d = Int16.Parse(fields[r]);
                                 // An out-of-range entry keeps its built-in value.
                                 if ((d >= 0) && (d <= 39)) results[n, r] = d;
                             }
@@ -179,26 +179,26 @@ namespace Program
                 resWebResponse = (HttpWebResponse)req.GetResponse();
                 resStream = resWebResponse.GetResponseStream();
                 sr = new StreamReader(resStream);
-                string htmlLine = "";
+                string fileText = "";
                 string currentLine = sr.ReadLine();
                 while (currentLine != null)
                 {
                     // Lines are joined with no separator, so a number split across a line break
                     // reads as one number.
-                    htmlLine += currentLine;
+                    fileText += currentLine;
                     currentLine = sr.ReadLine();
                 }
-                if (htmlLine != null)
+                if (fileText != null)
                 {
-                    int yies = 0;
-                    Array arrControl = htmlLine.Split(',');
-                    int[] ints = new int[arrControl.Length];
+                    int finishedRaces = 0;
+                    string[] fields = fileText.Split(',');
+                    int[] ints = new int[fields.Length];
                     // Field 0 is never parsed. Every other field must parse as Int16, or the
                     // update ends in the connection message.
                     ints[0] = 0;
-                    for (int i = 1; i < arrControl.Length; i++)
+                    for (int i = 1; i < fields.Length; i++)
                     {
-                        ints[i] = Int16.Parse(arrControl.GetValue(i).ToString());
+                        ints[i] = Int16.Parse(fields[i]);
                         // Values above 39 become 0, meaning no driver.
                         if (ints[i] > 39) ints[i] = 0;
                     }
@@ -216,7 +216,7 @@ namespace Program
                         // A race counts as finished when its winner field is nonzero.
                         if (ints[6 + n * 12] != 0)
                         {
-                            yies++;
+                            finishedRaces++;
                             finished[n] = true;
                         }
                         else
@@ -235,12 +235,12 @@ namespace Program
                     }
                     // Nothing is saved when no race has a winner, though the arrays were already
                     // overwritten.
-                    if (yies != 0)
+                    if (finishedRaces != 0)
                     {
                         SaveResults(Common.Instance.Config.strBaseKey);
-                        // yies-1 names the last finished race only when the finished races run on
-                        // from the first.
-                        outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateUpdated") + " (" + Common.Instance.GPData.info[yies - 1, 1] + ")";
+                        // finishedRaces-1 names the last finished race only when the finished races
+                        // run on from the first.
+                        outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateUpdated") + " (" + Common.Instance.GPData.info[finishedRaces - 1, 1] + ")";
                     }
                     else
                         outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateNotAvailable");
