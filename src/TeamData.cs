@@ -29,10 +29,9 @@ namespace Program
         public string[,] info;
         public TeamData()
         {
-            // Both dimensions use cNR_OF_TEAMS, which equals the 12 fields of fld. Changing the
-            // team count alone also changes the column count, and then this initializer no longer
-            // compiles. wins, poles and champs are held as text.
-            string[,] indata = new string[cNR_OF_TEAMS, cNR_OF_TEAMS] {
+            // One row a team, one column a field of fld, flag last. wins, poles and champs are held
+            // as text.
+            info = new string[cNR_OF_TEAMS, (int)fld.flag + 1] {
                 { "Voda. McLaren Mercedes","McLaren","MP4-25",
 		        "Mercedes FO 108X V8","22-5-1966","164","145","8","www.mclaren.com",
 		        "Mobil 1","Paddy Lowe","f10" },
@@ -69,8 +68,6 @@ namespace Program
 		        "Cosworth CA2010 V8","14-3-2010","0","0","0","www.virginracing.com",
 		        "","John Booth","f10" }
             };
-
-            info = indata;
         }
     }
 }
