@@ -21,7 +21,7 @@ namespace Program
                     {
                         Appointment appointment = new Appointment();
                         appointment.Subject = Common.Instance.GPData.info[i, (int)GPData.fld.name];
-                        appointment.Location = "-" + Common.Instance.GPData.info[i, 2] + "-";
+                        appointment.Location = "-" + Common.Instance.GPData.info[i, (int)GPData.fld.location] + "-";
                         appointment.Start = new DateTime(dtinfo[i, (int)GPData.dtfld.year], dtinfo[i, (int)GPData.dtfld.month],
                             dtinfo[i, (int)GPData.dtfld.day], dtinfo[i, (int)GPData.dtfld.utctime], 0, 0,
                             DateTimeKind.Utc).ToLocalTime();

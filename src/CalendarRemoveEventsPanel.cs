@@ -23,11 +23,11 @@ namespace Program
                     int n;
                     // A race's marker is its GPData info column 2 wrapped in dashes, matched
                     // against the appointment Location.
-                    for (int i = 0; i < 19; i++)
+                    for (int i = 0; i < GPData.cNR_OF_CIRCUITS; i++)
                     {
                         n = session.Appointments.Items.Find(
                             TypeDescriptor.GetProperties(typeof(Appointment))["Location"],
-                            "-" + Common.Instance.GPData.info[i, 2] + "-");
+                            "-" + Common.Instance.GPData.info[i, (int)GPData.fld.location] + "-");
                         // Find runs again after each RemoveAt because removal shifts the indices.
                         // A result of -1 ends the loop.
                         while (n != -1)
@@ -35,7 +35,7 @@ namespace Program
                             session.Appointments.Items.RemoveAt(n);
                             n = session.Appointments.Items.Find(
                                 TypeDescriptor.GetProperties(typeof(Appointment))["Location"],
-                                "-" + Common.Instance.GPData.info[i, 2] + "-");
+                                "-" + Common.Instance.GPData.info[i, (int)GPData.fld.location] + "-");
                         }
                     }
                 }

@@ -39,7 +39,7 @@ namespace Program
         {
             string strLeft, strRight;
             // row is 0-based, so the first row reads "1. ".
-            strLeft = (row + 1).ToString() + ". " + Common.Instance.DriverData.info[nIndex, 2];
+            strLeft = (row + 1).ToString() + ". " + Common.Instance.DriverData.info[nIndex, (int)DriverData.fld.name];
             strRight = nPoints.ToString() + " ";
             // Polish always uses strPoint. Slovenian adds forms for 2 and for 3–4. Elsewhere the
             // singular applies only to 1.

@@ -29,15 +29,15 @@ namespace Program
                 nLastRace = nNextRace;
 
             Text = Common.Instance.Language.getString("strDrivers") + " " + Common.Instance.Language.getString("strChampionschip");
-            for (int i = 0; i < 39; i++)
+            for (int i = 0; i < DriverData.cNR_OF_DRIVERS; i++)
             {
                 ListItem item = new ListItem(i, 0, 0, 0);
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
                     for (int p = 0; p < ResultData.cNR_OF_RESULTS; p++)
                     {
                         // Results hold driver numbers from DriverData column 0, not row indices.
-                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[i, 0]))
+                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[i, (int)DriverData.fld.drivernr]))
                         {
                             item.nPoints += Common.Instance.ResultData.points[p];
                             if (r < nLastRace)

@@ -33,21 +33,21 @@ namespace Program
                 teams.Add(new ListItem(i, 0, 0, 0));
             }
 
-            for (int t = 0; t < 39; t++)
+            for (int t = 0; t < DriverData.cNR_OF_DRIVERS; t++)
             {
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
                     for (int p = 0; p < ResultData.cNR_OF_RESULTS; p++)
                     {
                         // DriverData column 0 is the driver number stored in results. Column 1 is
                         // the 1-based team number, hence the -1.
-                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, 0]))
+                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.drivernr]))
                         {
-                            teams[int.Parse(Common.Instance.DriverData.info[t, 1])-1].nPoints
+                            teams[int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team])-1].nPoints
                                 += Common.Instance.ResultData.points[p];
 
                             if (r < nLastRace)
-                                teams[int.Parse(Common.Instance.DriverData.info[t, 1]) - 1].nPrevPoints
+                                teams[int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team]) - 1].nPrevPoints
                                     += Common.Instance.ResultData.points[p];
                         }
                     }

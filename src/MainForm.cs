@@ -437,7 +437,7 @@ namespace Program
                 else
                 {
                     // Int32.Parse throws if that cell is not a whole number.
-                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1,0]);
+                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1, (int)DriverData.fld.drivernr]);
                     Common.Instance.ResultData.poles[result_temp.nGPNo - 1] = driver;
                 }
             }
@@ -447,7 +447,7 @@ namespace Program
                     Common.Instance.ResultData.results[result_temp.nGPNo - 1, result_temp.SelectedLine - 1] = 0;
                 else
                 {
-                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1, 0]);
+                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1, (int)DriverData.fld.drivernr]);
                     Common.Instance.ResultData.results[result_temp.nGPNo - 1, result_temp.SelectedLine - 1] = driver;
                 }
             }
@@ -594,7 +594,7 @@ namespace Program
             ChampionsDrivers temp = (ChampionsDrivers)dialogStack[this.dialogStack.Count - 1];
             // nIndex is a row in DriverData.info, so the line order of this list need not follow
             // that table. Column 0 of that row gives the driver number.
-            Driver driverdialog = new Driver(System.Int32.Parse(Common.Instance.DriverData.info[temp.drivers[temp.SelectedLine].nIndex,0]));
+            Driver driverdialog = new Driver(System.Int32.Parse(Common.Instance.DriverData.info[temp.drivers[temp.SelectedLine].nIndex, (int)DriverData.fld.drivernr]));
             dialogStack.Add(driverdialog);
 
             setFormMenuItems();

@@ -18,14 +18,14 @@ namespace Program
         /// + 15 = 40.
         /// </summary>
         public int[] points = new int[cNR_OF_RESULTS] { 25, 18, 15, 12, 10, 8, 6, 4, 2, 1 };
-        public bool[] finished = new bool[19];
+        public bool[] finished = new bool[GPData.cNR_OF_CIRCUITS];
         public int ApplVersionUpdate = 4;
         public string ApplVersion = "3.19";
 
         /// <summary>
         /// Rows are races, columns are finishing places. Built-in rows are used as they stand.
         /// </summary>
-        public int[,] results = new int[19,cNR_OF_RESULTS] { {  8,  7,  2,  5,  4,  3,  1,  6,15,  9 },
+        public int[,] results = new int[GPData.cNR_OF_CIRCUITS, cNR_OF_RESULTS] { {  8,  7,  2,  5,  4,  3,  1,  6,15,  9 },
                                                                     {  1, 11,  7,  8,  4,  2, 15,  9,  6,  3 },
                                                                     {  5,  6,  4, 11, 14,  2,  7,  1, 17, 10 },
                                                                     {  1,  2,  4,  8, 11,  5, 12,  6,  7,  3 },
@@ -48,7 +48,7 @@ namespace Program
         /// Built-in pole sitters. A race whose pole is 0 has its data read from the registry by
         /// LoadResults.
         /// </summary>
-        public int[] poles = new int[19] { 
+        public int[] poles = new int[GPData.cNR_OF_CIRCUITS] { 
             5, 5, 6, 5, 6, 6, 6, 2, 5, 5, 5, 5, 6, 8, 8, 5, 5, 10, 5 };
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Program
             int d;
             RegistryKey rkey;
 
-            for (int n = 0; n < 19; n++)
+            for (int n = 0; n < GPData.cNR_OF_CIRCUITS; n++)
             {
                 if (poles[n] == 0)
                 {
@@ -143,7 +143,7 @@ namespace Program
         {
             RegistryKey rkey;
 
-            for (int n = 0; n < 19; n++)
+            for (int n = 0; n < GPData.cNR_OF_CIRCUITS; n++)
             {
                 rkey = Registry.LocalMachine.CreateSubKey(strBaseKey + (n + 1));
                 if (finished[n])
@@ -211,7 +211,7 @@ namespace Program
                     // block is parsed but not stored.
                     if (ints.Length < 16 + 18 * 12)
                         throw new FormatException();
-                    for (int n = 0; n < 19; n++)
+                    for (int n = 0; n < GPData.cNR_OF_CIRCUITS; n++)
                     {
                         // A race counts as finished when its winner field is nonzero.
                         if (ints[6 + n * 12] != 0)
@@ -240,7 +240,7 @@ namespace Program
                         SaveResults(Common.Instance.Config.strBaseKey);
                         // finishedRaces-1 names the last finished race only when the finished races
                         // run on from the first.
-                        outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateUpdated") + " (" + Common.Instance.GPData.info[finishedRaces - 1, 1] + ")";
+                        outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateUpdated") + " (" + Common.Instance.GPData.info[finishedRaces - 1, (int)GPData.fld.name] + ")";
                     }
                     else
                         outString = outString + "\r\n" + Common.Instance.Language.getString("strUpdateNotAvailable");
@@ -273,7 +273,7 @@ namespace Program
         {
             int total=0;
 
-            for (int r = 0; r < 19; r++)
+            for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
             {
                 for (int p = 0; p < ResultData.cNR_OF_RESULTS; p++)
                 {
@@ -293,7 +293,7 @@ namespace Program
         {
             int total = 0;
 
-            for (int r = 0; r < 19; r++)
+            for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
             {
                 if (Common.Instance.ResultData.results[r, 0] == nDriverNr)
                 {
@@ -310,7 +310,7 @@ namespace Program
         {
             int total = 0;
 
-            for (int r = 0; r < 19; r++)
+            for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 for (int p = 0; p < 3; p++)
                     if (Common.Instance.ResultData.results[r, p] == nDriverNr)
                         total++;
@@ -321,7 +321,7 @@ namespace Program
         {
             int total = 0;
 
-            for (int r = 0; r < 19; r++)
+            for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 if (Common.Instance.ResultData.poles[r] == nDriverNr)
                     total++;
 
@@ -335,14 +335,14 @@ namespace Program
         {
             int total = 0;
 
-            for (int t = 0; t < 39; t++)
+            for (int t = 0; t < DriverData.cNR_OF_DRIVERS; t++)
             {
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
                     for (int p = 0; p < ResultData.cNR_OF_RESULTS; p++)
                     {
-                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, 0])
-                            && (int.Parse(Common.Instance.DriverData.info[t, 1]) == nTeamNr))
+                        if (Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.drivernr])
+                            && (int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team]) == nTeamNr))
                         {
                             total += Common.Instance.ResultData.points[p];
                         }
@@ -359,12 +359,12 @@ namespace Program
         {
             int total = 0;
 
-            for (int t = 0; t < 39; t++)
+            for (int t = 0; t < DriverData.cNR_OF_DRIVERS; t++)
             {
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
-                    if ((Common.Instance.ResultData.results[r, 0] == int.Parse(Common.Instance.DriverData.info[t, 0]))
-                            && (int.Parse(Common.Instance.DriverData.info[t, 1]) == nTeamNr))
+                    if ((Common.Instance.ResultData.results[r, 0] == int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.drivernr]))
+                            && (int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team]) == nTeamNr))
                     {
                         total++;
                     }
@@ -377,14 +377,14 @@ namespace Program
         {
             int total = 0;
 
-            for (int t = 0; t < 39; t++)
+            for (int t = 0; t < DriverData.cNR_OF_DRIVERS; t++)
             {
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
                     for (int p = 0; p < 3; p++)
                     {
-                        if ((Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, 0]))
-                            && (int.Parse(Common.Instance.DriverData.info[t, 1]) == nTeamNr))
+                        if ((Common.Instance.ResultData.results[r, p] == int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.drivernr]))
+                            && (int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team]) == nTeamNr))
                         {
                             total++;
                         }
@@ -401,12 +401,12 @@ namespace Program
         {
             int total = 0;
 
-            for (int t = 0; t < 39; t++)
+            for (int t = 0; t < DriverData.cNR_OF_DRIVERS; t++)
             {
-                for (int r = 0; r < 19; r++)
+                for (int r = 0; r < GPData.cNR_OF_CIRCUITS; r++)
                 {
-                    if ((Common.Instance.ResultData.poles[r] == int.Parse(Common.Instance.DriverData.info[t, 0]))
-                            && (int.Parse(Common.Instance.DriverData.info[t, 1]) == nTeamNr))
+                    if ((Common.Instance.ResultData.poles[r] == int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.drivernr]))
+                            && (int.Parse(Common.Instance.DriverData.info[t, (int)DriverData.fld.team]) == nTeamNr))
                     {
                         total++;
                     }
