@@ -297,8 +297,8 @@ namespace Program
         {
             // Dispatches on the type of the selected item, and items of any other type are
             // ignored. Each target method calls navigateStart itself.
-            MainDialog temp = (MainDialog)dialogStack[this.dialogStack.Count - 1];
-            ScrollListItem item = (ScrollListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            MainDialog mainDialog = (MainDialog)dialogStack[this.dialogStack.Count - 1];
+            ScrollListItem item = (ScrollListItem)mainDialog.scrollList.ListItems[mainDialog.SelectedLine];
             if      (item is MainDialogCalendarItem)
                 navigateToCalendar();
             else if (item is MainDialogDriversItem)
@@ -337,8 +337,8 @@ namespace Program
 
         private void CalendarOnSelect(object sender, EventArgs e)
         {
-            Calendar temp = (Calendar)dialogStack[this.dialogStack.Count - 1];
-            ScrollListItem item = (ScrollListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            Calendar calendar = (Calendar)dialogStack[this.dialogStack.Count - 1];
+            ScrollListItem item = (ScrollListItem)calendar.scrollList.ListItems[calendar.SelectedLine];
             if (item is CalendarDialogList)
                 navigateToCalendarList();
             else if (item is CalenderDialogAddEvents)
@@ -362,9 +362,9 @@ namespace Program
         {
             navigateStart();
 
-            CalendarListDialogList temp = (CalendarListDialogList)dialogStack[this.dialogStack.Count - 1];
+            CalendarListDialogList calendarList = (CalendarListDialogList)dialogStack[this.dialogStack.Count - 1];
             // GrandPrix takes a 1-based race number, while the list line is 0-based.
-            GrandPrix gp = new GrandPrix(temp.SelectedLine + 1);
+            GrandPrix gp = new GrandPrix(calendarList.SelectedLine + 1);
             dialogStack.Add(gp);
 
             setFormMenuItems();
@@ -375,8 +375,8 @@ namespace Program
         {
             navigateStart();
 
-            CalendarAddEvents temp = new CalendarAddEvents();
-            dialogStack.Add(temp);
+            CalendarAddEvents addEvents = new CalendarAddEvents();
+            dialogStack.Add(addEvents);
 
             setFormMenuItems();
             navigateNowForward();
@@ -386,8 +386,8 @@ namespace Program
         {
             navigateStart();
 
-            CalendarRemoveEvents temp = new CalendarRemoveEvents();
-            dialogStack.Add(temp);
+            CalendarRemoveEvents removeEvents = new CalendarRemoveEvents();
+            dialogStack.Add(removeEvents);
 
             setFormMenuItems();
             navigateNowForward();
@@ -397,8 +397,8 @@ namespace Program
         {
             navigateStart();
 
-            GrandPrix temp = (GrandPrix)dialogStack[this.dialogStack.Count - 1];
-            Result result = new Result(temp.nGPNr);
+            GrandPrix gp = (GrandPrix)dialogStack[this.dialogStack.Count - 1];
+            Result result = new Result(gp.nGPNr);
             result.Selected += navigateToResultDriversList;
             dialogStack.Add(result);
 
@@ -408,11 +408,11 @@ namespace Program
 
         public void navigateToResultDriversList(object sender, System.EventArgs e)
         {
-            Result temp = (Result)dialogStack[this.dialogStack.Count - 1];
+            Result result = (Result)dialogStack[this.dialogStack.Count - 1];
 
             // The driver picker opens only while the race is not marked finished. navigateStart
             // sits inside this check, so a refused tap does not stop the timer.
-            if(Common.Instance.ResultData.finished[temp.nGPNo-1]==false)
+            if(Common.Instance.ResultData.finished[result.nGPNo-1]==false)
             {
                 navigateStart();
 
@@ -428,27 +428,27 @@ namespace Program
         public void navigateToResultDriver(object sender, System.EventArgs e)
         {
             // The Result page lies directly below the driver picker on the stack.
-            Result result_temp = (Result)dialogStack[this.dialogStack.Count - 2];
-            ResultDrivers temp = (ResultDrivers)dialogStack[this.dialogStack.Count - 1];
-            if (result_temp.SelectedLine == 0)
+            Result result = (Result)dialogStack[this.dialogStack.Count - 2];
+            ResultDrivers drivers = (ResultDrivers)dialogStack[this.dialogStack.Count - 1];
+            if (result.SelectedLine == 0)
             {
-                if (temp.SelectedLine == 0)
-                    Common.Instance.ResultData.poles[result_temp.nGPNo - 1] = 0;
+                if (drivers.SelectedLine == 0)
+                    Common.Instance.ResultData.poles[result.nGPNo - 1] = 0;
                 else
                 {
                     // Int32.Parse throws if that cell is not a whole number.
-                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1, (int)DriverData.fld.drivernr]);
-                    Common.Instance.ResultData.poles[result_temp.nGPNo - 1] = driver;
+                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[drivers.SelectedLine - 1, (int)DriverData.fld.drivernr]);
+                    Common.Instance.ResultData.poles[result.nGPNo - 1] = driver;
                 }
             }
             else
             {
-                if (temp.SelectedLine == 0)
-                    Common.Instance.ResultData.results[result_temp.nGPNo - 1, result_temp.SelectedLine - 1] = 0;
+                if (drivers.SelectedLine == 0)
+                    Common.Instance.ResultData.results[result.nGPNo - 1, result.SelectedLine - 1] = 0;
                 else
                 {
-                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[temp.SelectedLine - 1, (int)DriverData.fld.drivernr]);
-                    Common.Instance.ResultData.results[result_temp.nGPNo - 1, result_temp.SelectedLine - 1] = driver;
+                    int driver = System.Int32.Parse(Common.Instance.DriverData.info[drivers.SelectedLine - 1, (int)DriverData.fld.drivernr]);
+                    Common.Instance.ResultData.results[result.nGPNo - 1, result.SelectedLine - 1] = driver;
                 }
             }
             // Pops the picker and returns to the Result page.
@@ -477,8 +477,8 @@ namespace Program
         {
             navigateStart();
 
-            Drivers temp = (Drivers)dialogStack[this.dialogStack.Count - 1];
-            DriversListDialogListItem driver = (DriversListDialogListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            Drivers drivers = (Drivers)dialogStack[this.dialogStack.Count - 1];
+            DriversListDialogListItem driver = (DriversListDialogListItem)drivers.scrollList.ListItems[drivers.SelectedLine];
             // The page is keyed by the driver number the item carries, not by its position in the
             // list.
             Driver driverdialog = new Driver(driver.nDriverNr);
@@ -509,9 +509,9 @@ namespace Program
         {
             navigateStart();
 
-            Teams temp = (Teams)dialogStack[this.dialogStack.Count - 1];
+            Teams teams = (Teams)dialogStack[this.dialogStack.Count - 1];
             // Team numbers are 1-based.
-            Team team = new Team(temp.SelectedLine + 1);
+            Team team = new Team(teams.SelectedLine + 1);
             dialogStack.Add(team);
 
             setFormMenuItems();
@@ -538,8 +538,8 @@ namespace Program
         {
             navigateStart();
 
-            Cars temp = (Cars)dialogStack[this.dialogStack.Count - 1];
-            CarsListDialogListItem driver = (CarsListDialogListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            Cars cars = (Cars)dialogStack[this.dialogStack.Count - 1];
+            CarsListDialogListItem driver = (CarsListDialogListItem)cars.scrollList.ListItems[cars.SelectedLine];
             // The cars list opens the same Driver page, keyed by the driver number its item
             // carries.
             Driver driverdialog = new Driver(driver.nDriverNr);
@@ -567,8 +567,8 @@ namespace Program
 
         private void ChampionListOnSelect(object sender, EventArgs e)
         {
-            Champions temp = (Champions)dialogStack[this.dialogStack.Count - 1];
-            ScrollListItem item = (ScrollListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            Champions champions = (Champions)dialogStack[this.dialogStack.Count - 1];
+            ScrollListItem item = (ScrollListItem)champions.scrollList.ListItems[champions.SelectedLine];
             if (item is ChampionsDialogDrivers)
                 navigateToChampionsDriversList();
             else if (item is ChampionsDialogTeams)
@@ -578,10 +578,10 @@ namespace Program
         public void navigateToChampionsDriversList()
         {
             navigateStart();
-            ChampionsDrivers temp = new ChampionsDrivers();
-            temp.Selected += navigateToChampionsDriver;
+            ChampionsDrivers championsDrivers = new ChampionsDrivers();
+            championsDrivers.Selected += navigateToChampionsDriver;
 
-            dialogStack.Add(temp);
+            dialogStack.Add(championsDrivers);
 
             setFormMenuItems();
             navigateNowForward();
@@ -591,10 +591,10 @@ namespace Program
         {
             navigateStart();
 
-            ChampionsDrivers temp = (ChampionsDrivers)dialogStack[this.dialogStack.Count - 1];
+            ChampionsDrivers championsDrivers = (ChampionsDrivers)dialogStack[this.dialogStack.Count - 1];
             // nIndex is a row in DriverData.info, so the line order of this list need not follow
             // that table. Column 0 of that row gives the driver number.
-            Driver driverdialog = new Driver(System.Int32.Parse(Common.Instance.DriverData.info[temp.drivers[temp.SelectedLine].nIndex, (int)DriverData.fld.drivernr]));
+            Driver driverdialog = new Driver(System.Int32.Parse(Common.Instance.DriverData.info[championsDrivers.drivers[championsDrivers.SelectedLine].nIndex, (int)DriverData.fld.drivernr]));
             dialogStack.Add(driverdialog);
 
             setFormMenuItems();
@@ -604,9 +604,9 @@ namespace Program
         public void navigateToChampionsTeamsList()
         {
             navigateStart();
-            ChampionsTeams temp = new ChampionsTeams();
-            temp.Selected += navigateToChampionsTeam;
-            dialogStack.Add(temp);
+            ChampionsTeams championsTeams = new ChampionsTeams();
+            championsTeams.Selected += navigateToChampionsTeam;
+            dialogStack.Add(championsTeams);
 
             setFormMenuItems();
             navigateNowForward();
@@ -616,9 +616,9 @@ namespace Program
         {
             navigateStart();
 
-            ChampionsTeams temp = (ChampionsTeams)dialogStack[this.dialogStack.Count - 1];
+            ChampionsTeams championsTeams = (ChampionsTeams)dialogStack[this.dialogStack.Count - 1];
             // nIndex is 0-based, while Team takes a 1-based number.
-            Team team = new Team(temp.teams[temp.SelectedLine].nIndex + 1);
+            Team team = new Team(championsTeams.teams[championsTeams.SelectedLine].nIndex + 1);
             dialogStack.Add(team);
 
             setFormMenuItems();
@@ -648,9 +648,9 @@ namespace Program
         public void navigateToSettings()
         {
             navigateStart();
-            Settings temp = new Settings();
-            dialogStack.Add(temp);
-            temp.Selected += SettingsOnSelect;
+            Settings settings = new Settings();
+            dialogStack.Add(settings);
+            settings.Selected += SettingsOnSelect;
 
 
             setFormMenuItems();
@@ -659,8 +659,8 @@ namespace Program
 
         private void SettingsOnSelect(object sender, EventArgs e)
         {
-            Settings temp = (Settings)dialogStack[this.dialogStack.Count - 1];
-            ScrollListItem item = (ScrollListItem)temp.scrollList.ListItems[temp.SelectedLine];
+            Settings settings = (Settings)dialogStack[this.dialogStack.Count - 1];
+            ScrollListItem item = (ScrollListItem)settings.scrollList.ListItems[settings.SelectedLine];
             if (item is SettingsDialogLanguage)
                 navigateToSettingLanguageList();
             else if (item is SettingsDialogUISensitivity)
@@ -670,9 +670,9 @@ namespace Program
         public void navigateToSettingLanguageList()
         {
             navigateStart();
-            SettingDialogLanguage temp = new SettingDialogLanguage();
-            temp.Selected += navigateToSettingLanguageItem;
-            dialogStack.Add(temp);
+            SettingDialogLanguage languageList = new SettingDialogLanguage();
+            languageList.Selected += navigateToSettingLanguageItem;
+            dialogStack.Add(languageList);
 
             setFormMenuItems();
             navigateNowForward();
@@ -695,9 +695,9 @@ namespace Program
         public void navigateToSettingUISensitivityList()
         {
             navigateStart();
-            SettingDialogUISensitivity temp = new SettingDialogUISensitivity();
-            temp.Selected += navigateToSettingUISensitivityItem;
-            dialogStack.Add(temp);
+            SettingDialogUISensitivity sensitivityList = new SettingDialogUISensitivity();
+            sensitivityList.Selected += navigateToSettingUISensitivityItem;
+            dialogStack.Add(sensitivityList);
 
             setFormMenuItems();
             navigateNowForward();
