@@ -756,52 +756,44 @@ namespace Program
         {
             // These helpers bind a resource key and an action to one menu side of a dialog. The
             // key is looked up only when setFormMenuItems runs.
-            MenuAction f = new MenuAction(navigateNothing);
-            setMenuItem(dlg, nMenu, "strNothing", f);
+            setMenuItem(dlg, nMenu, "strNothing", navigateNothing);
         }
 
         public void menuItemBack(Dialog dlg, Dialog.MenuItem nMenu)
         {
             // MainForm_KeyUp compares against the text of "strBack", so Backspace works as Back
             // only on pages whose left item was set here.
-            MenuAction f = new MenuAction(navigateBack);
-            setMenuItem(dlg, nMenu, "strBack", f);
+            setMenuItem(dlg, nMenu, "strBack", navigateBack);
         }
 
         public void menuItemAbout(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateToAbout);
-            setMenuItem(dlg, nMenu, "strAbout", f);
+            setMenuItem(dlg, nMenu, "strAbout", navigateToAbout);
         }
 
         public void menuItemResults(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateToResult);
-            setMenuItem(dlg, nMenu, "strResults", f);
+            setMenuItem(dlg, nMenu, "strResults", navigateToResult);
         }
 
         public void menuItemClose(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateClose);
-            setMenuItem(dlg, nMenu, "strExit", f);
+            setMenuItem(dlg, nMenu, "strExit", navigateClose);
         }
 
         public void menuItemVisitSite(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateToSite);
-            setMenuItem(dlg, nMenu, "strWWW", f);
+            setMenuItem(dlg, nMenu, "strWWW", navigateToSite);
         }
 
         public void menuItemDownloadCAB(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateToCAB);
-            setMenuItem(dlg, nMenu, "strCAB", f);
+            setMenuItem(dlg, nMenu, "strCAB", navigateToCAB);
         }
 
         public void menuItemUpdate(Dialog dlg, Dialog.MenuItem nMenu)
         {
-            MenuAction f = new MenuAction(navigateToUpdate);
-            setMenuItem(dlg, nMenu, "strUpdate", f);
+            setMenuItem(dlg, nMenu, "strUpdate", navigateToUpdate);
         }
 
         private void MainForm_Closing(object sender, CancelEventArgs e)
