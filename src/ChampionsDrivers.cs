@@ -16,14 +16,15 @@ namespace Program
             : base()
         {
             int nLastRace;
-            int index = 0;
-            int nNextRace = Common.Instance.GPData.NextRace(ref index);
-            // After the season NextRace gives -1 with index -1, so the last race is held back.
+            int difference = 0;
+            int nNextRace = Common.Instance.GPData.NextRace(ref difference);
+            // After the season NextRace gives -1 with difference -1, so the last race is held
+            // back.
             if (nNextRace < 0)
                 nNextRace = GPData.cNR_OF_CIRCUITS;
-            // If NextRace leaves index at 0, all races before nNextRace form the previous table.
-            // Otherwise one fewer does.
-            if (index != 0)
+            // If NextRace leaves difference at 0, all races before nNextRace form the previous
+            // table. Otherwise one fewer does.
+            if (difference != 0)
                 nLastRace = nNextRace - 1;
             else
                 nLastRace = nNextRace;

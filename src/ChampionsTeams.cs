@@ -15,14 +15,15 @@ namespace Program
         public ChampionsTeams() : base()
         {
             int nLastRace;
-            int index = 0;
-            // If NextRace leaves index at 0, every race before nNextRace counts as previous.
+            int difference = 0;
+            // If NextRace leaves difference at 0, every race before nNextRace counts as previous.
             // Otherwise one more race is held back.
-            int nNextRace = Common.Instance.GPData.NextRace(ref index);
-            // After the season NextRace gives -1 with index -1, so the last race is held back.
+            int nNextRace = Common.Instance.GPData.NextRace(ref difference);
+            // After the season NextRace gives -1 with difference -1, so the last race is held
+            // back.
             if (nNextRace < 0)
                 nNextRace = GPData.cNR_OF_CIRCUITS;
-            if (index != 0)
+            if (difference != 0)
                 nLastRace = nNextRace - 1;
             else
                 nLastRace = nNextRace;
